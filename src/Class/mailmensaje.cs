@@ -7,17 +7,12 @@ using System.Web.UI.WebControls;
 using System.Web.UI.HtmlControls;
 using System.Xml.Serialization;
 using GeneXus.Application;
-using GeneXus.Cache;
 using GeneXus.Data;
 using GeneXus.Procedure;
 using GeneXus.Utils;
 using GeneXus.WebControls;
 using GeneXus.Http;
 using GeneXus.Encryption;
-using GeneXus.Http.Client;
-using GeneXus.Http.Server;
-using GeneXus.Http.Cors;
-using GeneXus.XML;
 
 namespace GeneXus.Programs
 {

@@ -605,6 +605,7 @@ namespace GeneXus.Programs {
       private long[] T000J23_A282MailMensajeId ;
       private long[] T000J23_A291MailMensajeBodyAttachmentId ;
       private long[] T000J24_A1EmpresaId ;
+      private long[] T000J28_A1EmpresaId ;
       private long[] T000J4_A282MailMensajeId ;
       private string[] T000J4_A283MailMensajeFrom ;
       private string[] T000J4_A284MailMensajeTo ;

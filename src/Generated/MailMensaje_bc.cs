@@ -1,18 +1,11 @@
 using System;
 using System.Diagnostics;
 using GeneXus.Application;
-using GeneXus.Data.ADO;
 using GeneXus.Data.NTier;
-using GeneXus.Data.NTier.ADO;
 using GeneXus.Http;
-using GeneXus.Http.Client;
 using GeneXus.Procedure;
-using GeneXus.Resources;
-using GeneXus.Search;
-using GeneXus.Storage;
 using GeneXus.Utils;
 using GeneXus.WebControls;
-using GeneXus.XML;
 namespace GeneXus.Programs
 {
    public class mailmensaje_bc : GXHttpHandler, IGxSilentTrn

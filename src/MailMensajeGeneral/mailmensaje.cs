@@ -1,13 +1,8 @@
 using GeneXus.Application;
-using GeneXus.Cryptography;
 using GeneXus.Data;
 using GeneXus.Http;
 using GeneXus.Procedure;
-using GeneXus.Reorg;
-using GeneXus.Resources;
 using GeneXus.Utils;
-using GeneXus.Web;
-using GeneXus.Web.Security;
 using System;
 using System.Diagnostics;
 using System.Drawing.Imaging;
@@ -344,11 +339,11 @@ namespace GeneXus.Programs
 			if ( StringUtil.StrCmp(Gx_mode, "INS") == 0 )
 			{
 				/* Using cursor T000J28 */
-				pr_default.execute(21, new Object[] {A1EmpresaId});
-				if ( (pr_default.getStatus(21) == 101) )
+				pr_default.execute(23, new Object[] {A1EmpresaId});
+				if ( (pr_default.getStatus(23) == 101) )
 				{
 					GXt_int1 = A282MailMensajeId;
-					new prcgetnextmailmensajeid(context ).execute( ref  A1EmpresaId, out  GXt_int1) ;
+					new prcgetnextmailmensajeid(context ).execute( A1EmpresaId, out  GXt_int1) ;
 					context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A1EmpresaId", StringUtil.LTrim( StringUtil.Str( (decimal)(A1EmpresaId), 18, 0)));
 					A282MailMensajeId = GXt_int1;
 					context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A282MailMensajeId", StringUtil.LTrim( StringUtil.Str( (decimal)(A282MailMensajeId), 12, 0)));
@@ -358,7 +353,7 @@ namespace GeneXus.Programs
 					A282MailMensajeId = 1;
 					context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A282MailMensajeId", StringUtil.LTrim( StringUtil.Str( (decimal)(A282MailMensajeId), 12, 0)));
 				}
-				pr_default.close(21);
+				pr_default.close(23);
 			}
 			GxWebStd.set_html_headers( context, 0, "", "");
 			context.GX_webresponse.AddString("new Array( new Array(");
@@ -382,7 +377,7 @@ namespace GeneXus.Programs
 			edtMailMensajeBodyAttachmentFileT_Internalname = "MAILMENSAJEBODYATTACHMENTFILET_"+sGXsfl_99_idx;
 			while ( nGXsfl_99_idx <= nRC_Gridmailmensaje_adjuntos )
 			{
-				sendrow_992( ) ;
+				SendRow0J50( ) ;
 				nGXsfl_99_idx = (short)(((subGridmailmensaje_adjuntos_Islastpage==1)&&(nGXsfl_99_idx+1>subGridmailmensaje_adjuntos_Recordsperpage( )) ? 1 : nGXsfl_99_idx+1));
 				sGXsfl_99_idx = StringUtil.PadL( StringUtil.LTrim( StringUtil.Str( (decimal)(nGXsfl_99_idx), 4, 0)), 4, "0");
 				SubsflControlProps_992( ) ;

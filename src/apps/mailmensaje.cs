@@ -194,6 +194,7 @@ namespace GeneXus.Programs
 			sDynURL = "";
 			FormProcess = "";
 			T000J24_A1EmpresaId = new long[1];
+			T000J28_A1EmpresaId = new long[1];
 			isValidOutput = new GxUnknownObjectCollection();
 			pr_default = new DataStoreProvider(context, new GeneXus.Programs.mailmensaje__default(),
 				new Object[][] {
@@ -262,6 +263,9 @@ namespace GeneXus.Programs
 					}
 					, new Object[] {
 					T000J24_A1EmpresaId
+					}
+					, new Object[] {
+					T000J28_A1EmpresaId
 					}
 				}
 			);

@@ -1,4 +1,3 @@
-using GeneXus.Configuration;
 using System;
 using System.Xml.Serialization;
 using GeneXus.Procedure;
@@ -10,12 +9,9 @@ using System.Web.SessionState;
 using System.Web;
 using GeneXus.Data;
 using GeneXus.Data.NTier;
-using GeneXus.Data.NTier.ADO;
-using GeneXus.DataAccess;
 using GeneXus.WebControls;
 using GeneXus.Metadata;
 using GeneXus.Http;
-using GeneXus.Http.Client;
 namespace GeneXus.Programs {
 	public partial class mailmensaje : GXDataArea, System.Web.SessionState.IRequiresSessionState
 	{
