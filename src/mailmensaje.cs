@@ -89,6 +89,7 @@ namespace GeneXus.Programs
                      if ( StringUtil.StrCmp(sEvt, "ENTER") == 0 )
                      {
                         context.wbHandled = 1;
+                        nKeyPressed = 1;
                         CONFIRM_0J0( ) ;
                         if ( AnyError == 0 )
                         {
