@@ -408,10 +408,14 @@ namespace GeneXus.Http
          context.WriteHtmlText("<input" + Attr("type", type) + Attr("name", id) + Common(id, cls, "", visible, OnClick(jsonclick, eventName)) + " value=\"" + Enc(caption) + "\"" + (enabled == 0 ? " disabled" : "") + "/>");
       }
 
-      /* An image button of the toolbar; the tooltip is its alternative text. */
+      /* An image button of the toolbar; without the theme's image, a link with the tooltip's text. */
       public static void gx_bitmap( IGxContext context, string id, string src, string tooltip, string jsonclick, string eventName, string cls, int visible, int enabled )
       {
-         context.WriteHtmlText("<img" + Attr("src", context.convertURL(src)) + Attr("alt", tooltip) + Attr("title", tooltip) + Common(id, enabled == 0 ? cls + "Disabled" : cls, "", visible, enabled == 0 ? "" : OnClick(jsonclick, eventName)) + "/>");
+         string attributes = Attr("title", tooltip) + Common(id, enabled == 0 ? cls + "Disabled" : cls, "", visible, enabled == 0 ? "" : OnClick(jsonclick, eventName));
+         if (File.Exists(Path.Combine(context.GetPhysicalPath(), src)))
+            context.WriteHtmlText("<img" + Attr("src", context.convertURL(src)) + Attr("alt", tooltip) + attributes + "/>");
+         else
+            context.WriteHtmlText("<a" + attributes + ">" + HttpUtility.HtmlEncode(tooltip) + "</a>");
       }
    }
 }

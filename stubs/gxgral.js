@@ -20,14 +20,16 @@ var gx = (function () {
     Array.prototype.forEach.call(tmp.firstChild.attributes, function (a) { e.setAttribute(a.name, a.value); });
   }
 
-  function drawCell(tr, cell) {
+  /* A blob's link shows its file name, kept in the line's <control>_Filename_/_Filetype_<n> fields. */
+  function drawCell(tr, cell, hidden) {
     var td = tr.insertCell(-1);
     if (cell.type === 'blob') {
       if (cell.url) {
         var a = document.createElement('a');
         a.href = cell.url;
         a.target = '_blank';
-        a.textContent = cell.url.split('/').pop();
+        var name = hidden[cell.name.replace(/_(\d+)$/, '_Filename_$1')], type = hidden[cell.name.replace(/_(\d+)$/, '_Filetype_$1')];
+        a.textContent = name ? name + (type ? '.' + type : '') : cell.url.split('/').pop();
         td.appendChild(a);
       }
       if (cell.enabled) {
@@ -47,7 +49,7 @@ var gx = (function () {
   /* A row: its cells, its hidden fields and, for a stored line that can be changed, a box to delete it. */
   function drawRow(table, row) {
     var tr = table.insertRow(-1), editable = false;
-    row.Cells.forEach(function (cell) { editable = drawCell(tr, cell) || editable; });
+    row.Cells.forEach(function (cell) { editable = drawCell(tr, cell, row.Hidden) || editable; });
     var td = tr.insertCell(-1), deleted = null, exists = false;
     Object.keys(row.Hidden).forEach(function (name) {
       var h = input('hidden', name, row.Hidden[name]);
