@@ -215,79 +215,53 @@ namespace GeneXus.Programs
 
       protected void btn_first( )
       {
-         nKeyPressed = 2;
-         IsConfirmed = 0;
          ScanStart0J49( ) ;
-         if ( RcdFound49 == 0 )
-         {
-            GX_msglist.addItem(context.GetMessage( "GXM_norectobrow", ""), 0, "");
-         }
-         else
-         {
-            Gx_mode = "UPD";
-            context.httpAjaxContext.ajax_rsp_assign_attri("", false, "Gx_mode", Gx_mode);
-         }
-         getByPrimaryKey( ) ;
          ScanEnd0J49( ) ;
-         GX_FocusControl = edtMailMensajeFrom_Internalname;
+         AfterBrowse0J49( ) ;
       }
 
       protected void btn_previous( )
       {
-         nKeyPressed = 2;
-         IsConfirmed = 0;
          move_previous( ) ;
-         if ( RcdFound49 == 0 )
-         {
-            GX_msglist.addItem(context.GetMessage( "GXM_norectobrow", ""), 0, "");
-         }
-         else
-         {
-            Gx_mode = "UPD";
-            context.httpAjaxContext.ajax_rsp_assign_attri("", false, "Gx_mode", Gx_mode);
-         }
-         getByPrimaryKey( ) ;
-         GX_FocusControl = edtMailMensajeFrom_Internalname;
+         AfterBrowse0J49( ) ;
       }
 
       protected void btn_next( )
       {
-         nKeyPressed = 2;
-         IsConfirmed = 0;
          move_next( ) ;
-         if ( RcdFound49 == 0 )
-         {
-            GX_msglist.addItem(context.GetMessage( "GXM_norectobrow", ""), 0, "");
-         }
-         else
-         {
-            Gx_mode = "UPD";
-            context.httpAjaxContext.ajax_rsp_assign_attri("", false, "Gx_mode", Gx_mode);
-         }
-         getByPrimaryKey( ) ;
-         GX_FocusControl = edtMailMensajeFrom_Internalname;
+         AfterBrowse0J49( ) ;
       }
 
       protected void btn_last( )
       {
-         nKeyPressed = 2;
-         IsConfirmed = 0;
          ScanStart0J49( ) ;
-         if ( RcdFound49 == 0 )
-         {
-            GX_msglist.addItem(context.GetMessage( "GXM_norectobrow", ""), 0, "");
-         }
-         else
+         if ( RcdFound49 != 0 )
          {
             while ( RcdFound49 != 0 )
             {
                ScanNext0J49( ) ;
             }
+            RcdFound49 = 1;
+         }
+         ScanEnd0J49( ) ;
+         AfterBrowse0J49( ) ;
+      }
+
+      /* Shows the record the toolbar moved to, in update mode; without one, the current record stays. */
+      protected void AfterBrowse0J49( )
+      {
+         nKeyPressed = 2;
+         IsConfirmed = 0;
+         if ( RcdFound49 == 0 )
+         {
+            GX_msglist.addItem(context.GetMessage( "GXM_norectobrow", ""), 0, "");
+         }
+         else
+         {
             Gx_mode = "UPD";
             context.httpAjaxContext.ajax_rsp_assign_attri("", false, "Gx_mode", Gx_mode);
          }
          getByPrimaryKey( ) ;
-         ScanEnd0J49( ) ;
          GX_FocusControl = edtMailMensajeFrom_Internalname;
       }
 

@@ -85,6 +85,7 @@ namespace GeneXus.Http
       }
 
       protected object getParm( Object[] obj, int idx ) { return obj[idx]; }
+      /* Output goes straight to the response, which System.Web sends when the request ends. */
       protected void flushBuffer( ) { }
       protected void enableOutput( ) { context.OutputEnabled = true; }
       protected void disableOutput( ) { context.OutputEnabled = false; }

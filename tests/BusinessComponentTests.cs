@@ -8,18 +8,12 @@ namespace MailMensaje.Tests
    /* Jobs B1–B3: a caller's code through mailmensaje_bc and SdtMailMensaje, on PostgreSQL. */
    public class BusinessComponentTests
    {
-      static string Attachments( long empresaId, long id )
-      {
-         return (string)Db.Scalar("SELECT string_agg(MailMensajeBodyAttachmentId || '|' || MailMensajeBodyAttachmentFileN || '|' || MailMensajeBodyAttachmentFileT || '|' || MailMensajeBodyAttachmentFileP || '|' || convert_from(MailMensajeBodyAttachmentFile, 'UTF8'), ';' ORDER BY MailMensajeBodyAttachmentId) FROM MailMensajeAdjuntos WHERE EmpresaId = @p0 AND MailMensajeId = @p1", empresaId, id);
-      }
-
       [Fact]
       public void LoadKeyReadsTheMessageWithItsAttachments( )
       {
          long empresa = Db.NewEmpresa();
          long id = Bc.Insert(empresa, "Factura", "factura.pdf", "PDF-1", "nota.txt", "hola");
-         Bc bc = new Bc();
-         bc.Trn.LoadKey(new object[] {empresa, id});
+         Bc bc = Bc.Loaded(empresa, id);
          Assert.Equal(0, bc.Trn.Errors());
          Assert.Equal("UPD", bc.Sdt.gxTpr_Mode);
          Assert.Equal("Factura", bc.Sdt.gxTpr_Mailmensajesubject);
@@ -48,7 +42,7 @@ namespace MailMensaje.Tests
          long id = Bc.Insert(empresa, "dos", "a.txt", "A", "b.csv", "B");
          Assert.Equal(2, id);
          Assert.Equal("dos", Db.Scalar("SELECT MailMensajeSubject FROM MailMensaje WHERE EmpresaId = @p0 AND MailMensajeId = 2", empresa));
-         Assert.Equal("1|a|txt|false|A;2|b|csv|false|B", Attachments(empresa, id));
+         Assert.Equal("1|a|txt|false|A;2|b|csv|false|B", Db.Attachments(empresa, id));
       }
 
       [Fact]
@@ -56,8 +50,7 @@ namespace MailMensaje.Tests
       {
          long empresa = Db.NewEmpresa();
          long id = Bc.Insert(empresa, "antes", "a.txt", "A", "b.txt", "B");
-         Bc bc = new Bc();
-         bc.Trn.LoadKey(new object[] {empresa, id});
+         Bc bc = Bc.Loaded(empresa, id);
          bc.Sdt.gxTpr_Mailmensajesubject = "después";
          bc.Sdt.gxTpr_Adjuntos.Item(1).gxTpr_Mailmensajebodyattachmentfileprocesado = true;
          File.WriteAllText(bc.Sdt.gxTpr_Adjuntos.Item(1).gxTpr_Mailmensajebodyattachmentfile, "A2");
@@ -67,7 +60,7 @@ namespace MailMensaje.Tests
          Assert.Equal(0, bc.Trn.Errors());
          bc.Context.CommitDataStores("test");
          Assert.Equal("después", Db.Scalar("SELECT MailMensajeSubject FROM MailMensaje WHERE EmpresaId = @p0", empresa));
-         Assert.Equal("1|a|txt|true|A2;3|c|txt|false|C", Attachments(empresa, id));
+         Assert.Equal("1|a|txt|true|A2;3|c|txt|false|C", Db.Attachments(empresa, id));
          Assert.Equal(2, bc.Sdt.gxTpr_Adjuntos.Count);
       }
 
@@ -76,8 +69,7 @@ namespace MailMensaje.Tests
       {
          long empresa = Db.NewEmpresa();
          long id = Bc.Insert(empresa, "borrar", "a.txt", "A", "b.txt", "B");
-         Bc bc = new Bc();
-         bc.Trn.LoadKey(new object[] {empresa, id});
+         Bc bc = Bc.Loaded(empresa, id);
          bc.Trn.SetMode("DLT");
          bc.Trn.Save();
          Assert.Equal(0, bc.Trn.Errors());
@@ -105,8 +97,7 @@ namespace MailMensaje.Tests
       {
          long empresa = Db.NewEmpresa();
          long id = Bc.Insert(empresa, "leído");
-         Bc bc = new Bc();
-         bc.Trn.LoadKey(new object[] {empresa, id});
+         Bc bc = Bc.Loaded(empresa, id);
          Db.Scalar("UPDATE MailMensaje SET MailMensajeSubject = 'otro' WHERE EmpresaId = @p0", empresa);
          bc.Sdt.gxTpr_Mailmensajefrom = "x@y.com";
          bc.Trn.Save();
@@ -121,8 +112,7 @@ namespace MailMensaje.Tests
       {
          long empresa = Db.NewEmpresa();
          long id = Bc.Insert(empresa, "bloqueado");
-         Bc bc = new Bc();
-         bc.Trn.LoadKey(new object[] {empresa, id});
+         Bc bc = Bc.Loaded(empresa, id);
          bc.Sdt.gxTpr_Mailmensajefrom = "x@y.com";
          using (var other = Db.Open())
          using (var transaction = other.BeginTransaction())

@@ -46,6 +46,12 @@ namespace MailMensaje.Tests
          return Convert.ToInt64(Scalar("SELECT COUNT(*) FROM " + table + " WHERE EmpresaId = @p0", empresaId));
       }
 
+      /* A message's attachments as "id|name|type|processed|content;…". */
+      public static string Attachments( long empresaId, long id )
+      {
+         return (string)Scalar("SELECT string_agg(MailMensajeBodyAttachmentId || '|' || MailMensajeBodyAttachmentFileN || '|' || MailMensajeBodyAttachmentFileT || '|' || MailMensajeBodyAttachmentFileP || '|' || convert_from(MailMensajeBodyAttachmentFile, 'UTF8'), ';' ORDER BY MailMensajeBodyAttachmentId) FROM MailMensajeAdjuntos WHERE EmpresaId = @p0 AND MailMensajeId = @p1", empresaId, id);
+      }
+
       /* A company of its own for each test. */
       public static long NewEmpresa( )
       {
@@ -86,6 +92,14 @@ namespace MailMensaje.Tests
          item.gxTpr_Mailmensajebodyattachmentfile = Path.Combine(folder, fileName);
          File.WriteAllText(item.gxTpr_Mailmensajebodyattachmentfile, content);
          return item;
+      }
+
+      /* The caller after LoadKey of the message. */
+      public static Bc Loaded( long empresaId, long id )
+      {
+         Bc bc = new Bc();
+         bc.Trn.LoadKey(new object[] {empresaId, id});
+         return bc;
       }
 
       /* Stores a message with attachments (file name, content) and returns its id. */

@@ -17,11 +17,6 @@ namespace MailMensaje.Tests
          return fields;
       }
 
-      static string Attachments( long empresaId, long id )
-      {
-         return (string)Db.Scalar("SELECT string_agg(MailMensajeBodyAttachmentFileN || '|' || MailMensajeBodyAttachmentFileT || '|' || convert_from(MailMensajeBodyAttachmentFile, 'UTF8'), ';' ORDER BY MailMensajeBodyAttachmentId) FROM MailMensajeAdjuntos WHERE EmpresaId = @p0 AND MailMensajeId = @p1", empresaId, id);
-      }
-
       [Fact]
       public void DisplayShowsTheStoredMessageAndALineWithALinkPerAttachment( )
       {
@@ -54,7 +49,7 @@ namespace MailMensaje.Tests
             "MAILMENSAJEBODYATTACHMENTFILE_0001", "informe.pdf", "contenido");
          Assert.Contains("Los datos fueron agregados.", done.Messages);
          Assert.Equal("Nuevo", Db.Scalar("SELECT MailMensajeSubject FROM MailMensaje WHERE EmpresaId = @p0 AND MailMensajeId = 2", empresa));
-         Assert.Equal("informe|pdf|contenido", Attachments(empresa, 2));
+         Assert.Equal("1|informe|pdf|false|contenido", Db.Attachments(empresa, 2));
       }
 
       [Fact]
@@ -83,7 +78,7 @@ namespace MailMensaje.Tests
          Assert.Equal(HttpStatusCode.Found, done.Status);
          Assert.Equal(new Uri(Site.Base, "wwmailmensaje.aspx").ToString(), done.Location);
          Assert.Equal("después", Db.Scalar("SELECT MailMensajeSubject FROM MailMensaje WHERE EmpresaId = @p0", empresa));
-         Assert.Equal("a2|txt|A2;c|csv|C", Attachments(empresa, id));
+         Assert.Equal("1|a2|txt|false|A2;2|c|csv|false|C", Db.Attachments(empresa, id));
       }
 
       [Fact]

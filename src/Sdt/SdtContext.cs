@@ -17,14 +17,22 @@ namespace GeneXus.Programs
       public bool FromXml( string sXML ,
                            string sName )
       {
+         string sValue = ElementText( sXML, "EmpresaId") ;
+         gxTpr_Empresaid = (long)(NumberUtil.Val( sValue, "."));
+         return sValue != null ;
+      }
+
+      /* The text of an element under the root; null when there is no XML. */
+      internal static string ElementText( string sXML ,
+                                          string sElement )
+      {
          if ( String.IsNullOrEmpty( sXML) )
          {
-            return false ;
+            return null ;
          }
          XmlDocument doc = new XmlDocument();
          doc.LoadXml( sXML);
-         gxTpr_Empresaid = (long)(NumberUtil.Val( doc.DocumentElement["EmpresaId"]?.InnerText, "."));
-         return true ;
+         return doc.DocumentElement[sElement]?.InnerText ?? "" ;
       }
    }
 
@@ -41,14 +49,9 @@ namespace GeneXus.Programs
       public bool FromXml( string sXML ,
                            string sName )
       {
-         if ( String.IsNullOrEmpty( sXML) )
-         {
-            return false ;
-         }
-         XmlDocument doc = new XmlDocument();
-         doc.LoadXml( sXML);
-         gxTpr_Callerondelete = StringUtil.StrToBool( doc.DocumentElement["CallerOnDelete"]?.InnerText);
-         return true ;
+         string sValue = SdtContext.ElementText( sXML, "CallerOnDelete") ;
+         gxTpr_Callerondelete = StringUtil.StrToBool( sValue);
+         return sValue != null ;
       }
    }
 }
