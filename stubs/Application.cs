@@ -81,7 +81,7 @@ namespace GeneXus.Application
          {"GXM_confdelete", "Confirme la eliminación de los datos."},
          {"GXM_mustconfirm", "Confirme los datos."},
       };
-      readonly Dictionary<string, IGxDataStore> dataStores;
+      readonly IDictionary<string, IGxDataStore> dataStores;
       readonly HttpContext httpContext;
       readonly GxHttpAjaxContext ajaxContext;
       IGxSession session;
@@ -91,16 +91,16 @@ namespace GeneXus.Application
       string ajaxRedirect;
       readonly List<string> headerItems = new List<string>();
 
-      public GxContext( ) : this( ++lastHandle, new Dictionary<string, IGxDataStore>(), HttpContext.Current)
+      public GxContext( ) : this( System.Threading.Interlocked.Increment(ref lastHandle), new Dictionary<string, IGxDataStore>(), HttpContext.Current)
       {
       }
 
       public GxContext( int handle, IDictionary<string, IGxDataStore> dataStores, HttpContext httpContext )
       {
          this.handle = handle;
-         this.dataStores = (Dictionary<string, IGxDataStore>)dataStores;
+         this.dataStores = dataStores;
          this.httpContext = httpContext;
-         ajaxContext = new GxHttpAjaxContext(this);
+         ajaxContext = new GxHttpAjaxContext();
          GX_webresponse = new GxHttpResponse(this);
          localUtil = new LocalUtil();
          GX_msglist = new msglist();
@@ -347,14 +347,8 @@ namespace GeneXus.Application
       page, and the grid row that hidden fields belong to while it is being sent. */
    public class GxHttpAjaxContext
    {
-      readonly IGxContext context;
       public readonly Dictionary<string, string> Values = new Dictionary<string, string>();
       public readonly Dictionary<string, Dictionary<string, string>> Props = new Dictionary<string, Dictionary<string, string>>();
-
-      public GxHttpAjaxContext( IGxContext context )
-      {
-         this.context = context;
-      }
 
       public GeneXus.WebControls.GXWebRow SendingRow { get; private set; }
 
