@@ -309,7 +309,7 @@ namespace GeneXus.Http
       }
 
       /* onclick for a control that sends a server event. */
-      public static string OnClick( string jsonclick, string eventName )
+      static string OnClick( string jsonclick, string eventName )
       {
          string click = (jsonclick ?? "") + (String.IsNullOrEmpty(eventName) ? "" : "gx.evt.execEvt('', false, '" + eventName + "', this);");
          return click.Length == 0 ? "" : "onclick=\"" + Enc(click) + "\"";
