@@ -336,10 +336,9 @@ namespace GeneXus.Application
             {"gxCommands", new object[] { new Dictionary<string, string> {{"redirect", ajaxRedirect}} }}}));
       }
 
+      /* No caller page here receives return parameters (gx_redirect goes back by address). */
       public void setWebReturnParms( object[] parms )
       {
-         if (httpContext != null)
-            httpContext.Items["gxReturnParms"] = parms;
       }
    }
 

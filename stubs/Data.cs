@@ -18,14 +18,11 @@ namespace GeneXus.Data.NTier
       void Close( );
    }
 
-   /* Tables updated since the cache was read; nothing here caches query results. */
+   /* Nothing here caches query results, so an updated table leaves no cache to invalidate. */
    public class SmartCacheProvider
    {
-      public readonly HashSet<string> UpdatedTables = new HashSet<string>();
-
       public void SetUpdated( string table )
       {
-         UpdatedTables.Add(table);
       }
    }
 
