@@ -141,7 +141,7 @@ namespace GeneXus.Data.NTier
       1 duplicate key on insert, 103 row locked by another transaction. */
    public class DataStoreProvider : IDataStoreProvider, IFieldSetter, IFieldGetter
    {
-      public const string BlobFolder = "PublicTempStorage";
+      const string BlobFolder = "PublicTempStorage";
       readonly IGxContext context;
       readonly IDataStoreHelper helper;
       readonly Cursor[] cursors;
@@ -267,11 +267,17 @@ namespace GeneXus.Data.NTier
          byte[] data = (byte[])Column(col);
          if (data == null)
             return "";
-         string folder = Path.Combine(context.GetPhysicalPath(), BlobFolder);
-         Directory.CreateDirectory(folder);
-         string fileName = Path.Combine(folder, Guid.NewGuid().ToString("N") + ".tmp");
+         string fileName = NewBlobFile(context);
          File.WriteAllBytes(fileName, data);
          return fileName;
+      }
+
+      /* The full name of a new file under the site's temporary storage, where the page can link it. */
+      public static string NewBlobFile( IGxContext context )
+      {
+         string folder = Path.Combine(context.GetPhysicalPath(), BlobFolder);
+         Directory.CreateDirectory(folder);
+         return Path.Combine(folder, Guid.NewGuid().ToString("N") + ".tmp");
       }
    }
 }

@@ -120,9 +120,7 @@ namespace GeneXus.Http
          {
             if (!savedFiles.TryGetValue(name, out value))
             {
-               string folder = Path.Combine(context.GetPhysicalPath(), DataStoreProvider.BlobFolder);
-               Directory.CreateDirectory(folder);
-               value = Path.Combine(folder, Guid.NewGuid().ToString("N") + ".tmp");
+               value = DataStoreProvider.NewBlobFile(context);
                file.SaveAs(value);
                savedFiles[name] = value;
             }
