@@ -46,7 +46,8 @@ var gx = (function () {
     return cell.type === 'blob' && cell.enabled;
   }
 
-  /* A row: its cells, its hidden fields and, for a stored line that can be changed, a box to delete it. */
+  /* A row: its cells, its hidden fields and, for a stored line that can be changed, a box to delete it.
+     Answers whether the line can be changed. */
   function drawRow(table, row) {
     var tr = table.insertRow(-1), editable = false;
     row.Cells.forEach(function (cell) { editable = drawCell(tr, cell, row.Hidden) || editable; });
@@ -65,6 +66,7 @@ var gx = (function () {
       td.appendChild(box);
       td.appendChild(document.createTextNode(' Eliminar'));
     }
+    return editable;
   }
 
   function drawGrid(data) {
@@ -76,11 +78,10 @@ var gx = (function () {
       th.textContent = c.Title;
       head.appendChild(th);
     });
-    grid.Rows.forEach(function (r) { drawRow(table, r); });
+    var editable = false;
+    grid.Rows.forEach(function (r) { editable = drawRow(table, r) || editable; });
     div.appendChild(table);
-    var rows = field('nRC_' + grid.GridName), editable = grid.Rows.some(function (r) {
-      return r.Cells.some(function (c) { return c.type === 'blob' && c.enabled; });
-    });
+    var rows = field('nRC_' + grid.GridName);
     if (!rows || !editable) return;
     /* New blank lines come from the server (gxajaxNewRow_<grid>,<nRC>,<idx>,<sidx>). */
     var add = document.createElement('a');
