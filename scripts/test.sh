@@ -4,4 +4,4 @@ set -euo pipefail
 cd "$(dirname "$0")/.."
 trap 'bash scripts/stop.sh' EXIT
 bash scripts/start.sh
-dotnet test MailMensaje.sln -nologo
+dotnet test MailMensaje.sln -nologo --no-build
