@@ -384,7 +384,7 @@ namespace GeneXus.Programs
 
 		protected void ScanEnd0J50( )
 		{
-			pr_default.close(1);
+			pr_default.close(21);
 		}
 
 		protected void AfterConfirm0J50( )
