@@ -14,30 +14,30 @@ namespace GeneXus.Programs
 	{
 		protected void DisableAttributes0J49()
 		{
-			this.edtEmpresaId_Enabled = 0;
-			this.context.httpAjaxContext.ajax_rsp_assign_prop("", false, edtEmpresaId_Internalname, "Enabled", StringUtil.LTrim( StringUtil.Str( (decimal)(this.edtEmpresaId_Enabled), 5, 0)));
-			this.edtMailMensajeId_Enabled = 0;
-			this.context.httpAjaxContext.ajax_rsp_assign_prop("", false, edtMailMensajeId_Internalname, "Enabled", StringUtil.LTrim( StringUtil.Str( (decimal)(this.edtMailMensajeId_Enabled), 5, 0)));
-			this.edtMailMensajeFrom_Enabled = 0;
-			this.context.httpAjaxContext.ajax_rsp_assign_prop("", false, edtMailMensajeFrom_Internalname, "Enabled", StringUtil.LTrim( StringUtil.Str( (decimal)(this.edtMailMensajeFrom_Enabled), 5, 0)));
-			this.edtMailMensajeTo_Enabled = 0;
-			this.context.httpAjaxContext.ajax_rsp_assign_prop("", false, edtMailMensajeTo_Internalname, "Enabled", StringUtil.LTrim( StringUtil.Str( (decimal)(this.edtMailMensajeTo_Enabled), 5, 0)));
-			this.edtMailMensajeFechaHoraEnvio_Enabled = 0;
-			this.context.httpAjaxContext.ajax_rsp_assign_prop("", false, edtMailMensajeFechaHoraEnvio_Internalname, "Enabled", StringUtil.LTrim( StringUtil.Str( (decimal)(this.edtMailMensajeFechaHoraEnvio_Enabled), 5, 0)));
-			this.edtMailMensajeFechaHoraRecepcion_Enabled = 0;
-			this.context.httpAjaxContext.ajax_rsp_assign_prop("", false, edtMailMensajeFechaHoraRecepcion_Internalname, "Enabled", StringUtil.LTrim( StringUtil.Str( (decimal)(this.edtMailMensajeFechaHoraRecepcion_Enabled), 5, 0)));
-			this.cmbMailMensajeEntradaSalida.Enabled = 0;
-			this.context.httpAjaxContext.ajax_rsp_assign_prop("", false, cmbMailMensajeEntradaSalida_Internalname, "Enabled", StringUtil.LTrim( StringUtil.Str( (decimal)(this.cmbMailMensajeEntradaSalida.Enabled), 5, 0)));
-			this.chkMailMensajeProcesado.Enabled = 0;
-			this.context.httpAjaxContext.ajax_rsp_assign_prop("", false, chkMailMensajeProcesado_Internalname, "Enabled", StringUtil.LTrim( StringUtil.Str( (decimal)(this.chkMailMensajeProcesado.Enabled), 5, 0)));
-			this.edtMailMensajeSubject_Enabled = 0;
-			this.context.httpAjaxContext.ajax_rsp_assign_prop("", false, edtMailMensajeSubject_Internalname, "Enabled", StringUtil.LTrim( StringUtil.Str( (decimal)(this.edtMailMensajeSubject_Enabled), 5, 0)));
-			this.edtMailMensajeBodyHTML_Enabled = 0;
-			this.context.httpAjaxContext.ajax_rsp_assign_prop("", false, edtMailMensajeBodyHTML_Internalname, "Enabled", StringUtil.LTrim( StringUtil.Str( (decimal)(this.edtMailMensajeBodyHTML_Enabled), 5, 0)));
-			this.edtMailMensajeError_Enabled = 0;
-			this.context.httpAjaxContext.ajax_rsp_assign_prop("", false, edtMailMensajeError_Internalname, "Enabled", StringUtil.LTrim( StringUtil.Str( (decimal)(this.edtMailMensajeError_Enabled), 5, 0)));
-			this.chkMailMensajeErrorBool.Enabled = 0;
-			this.context.httpAjaxContext.ajax_rsp_assign_prop("", false, chkMailMensajeErrorBool_Internalname, "Enabled", StringUtil.LTrim( StringUtil.Str( (decimal)(this.chkMailMensajeErrorBool.Enabled), 5, 0)));
+			edtEmpresaId_Enabled = 0;
+			context.httpAjaxContext.ajax_rsp_assign_prop("", false, edtEmpresaId_Internalname, "Enabled", StringUtil.LTrim( StringUtil.Str( (decimal)(edtEmpresaId_Enabled), 5, 0)));
+			edtMailMensajeId_Enabled = 0;
+			context.httpAjaxContext.ajax_rsp_assign_prop("", false, edtMailMensajeId_Internalname, "Enabled", StringUtil.LTrim( StringUtil.Str( (decimal)(edtMailMensajeId_Enabled), 5, 0)));
+			edtMailMensajeFrom_Enabled = 0;
+			context.httpAjaxContext.ajax_rsp_assign_prop("", false, edtMailMensajeFrom_Internalname, "Enabled", StringUtil.LTrim( StringUtil.Str( (decimal)(edtMailMensajeFrom_Enabled), 5, 0)));
+			edtMailMensajeTo_Enabled = 0;
+			context.httpAjaxContext.ajax_rsp_assign_prop("", false, edtMailMensajeTo_Internalname, "Enabled", StringUtil.LTrim( StringUtil.Str( (decimal)(edtMailMensajeTo_Enabled), 5, 0)));
+			edtMailMensajeFechaHoraEnvio_Enabled = 0;
+			context.httpAjaxContext.ajax_rsp_assign_prop("", false, edtMailMensajeFechaHoraEnvio_Internalname, "Enabled", StringUtil.LTrim( StringUtil.Str( (decimal)(edtMailMensajeFechaHoraEnvio_Enabled), 5, 0)));
+			edtMailMensajeFechaHoraRecepcion_Enabled = 0;
+			context.httpAjaxContext.ajax_rsp_assign_prop("", false, edtMailMensajeFechaHoraRecepcion_Internalname, "Enabled", StringUtil.LTrim( StringUtil.Str( (decimal)(edtMailMensajeFechaHoraRecepcion_Enabled), 5, 0)));
+			cmbMailMensajeEntradaSalida.Enabled = 0;
+			context.httpAjaxContext.ajax_rsp_assign_prop("", false, cmbMailMensajeEntradaSalida_Internalname, "Enabled", StringUtil.LTrim( StringUtil.Str( (decimal)(cmbMailMensajeEntradaSalida.Enabled), 5, 0)));
+			chkMailMensajeProcesado.Enabled = 0;
+			context.httpAjaxContext.ajax_rsp_assign_prop("", false, chkMailMensajeProcesado_Internalname, "Enabled", StringUtil.LTrim( StringUtil.Str( (decimal)(chkMailMensajeProcesado.Enabled), 5, 0)));
+			edtMailMensajeSubject_Enabled = 0;
+			context.httpAjaxContext.ajax_rsp_assign_prop("", false, edtMailMensajeSubject_Internalname, "Enabled", StringUtil.LTrim( StringUtil.Str( (decimal)(edtMailMensajeSubject_Enabled), 5, 0)));
+			edtMailMensajeBodyHTML_Enabled = 0;
+			context.httpAjaxContext.ajax_rsp_assign_prop("", false, edtMailMensajeBodyHTML_Internalname, "Enabled", StringUtil.LTrim( StringUtil.Str( (decimal)(edtMailMensajeBodyHTML_Enabled), 5, 0)));
+			edtMailMensajeError_Enabled = 0;
+			context.httpAjaxContext.ajax_rsp_assign_prop("", false, edtMailMensajeError_Internalname, "Enabled", StringUtil.LTrim( StringUtil.Str( (decimal)(edtMailMensajeError_Enabled), 5, 0)));
+			chkMailMensajeErrorBool.Enabled = 0;
+			context.httpAjaxContext.ajax_rsp_assign_prop("", false, chkMailMensajeErrorBool_Internalname, "Enabled", StringUtil.LTrim( StringUtil.Str( (decimal)(chkMailMensajeErrorBool.Enabled), 5, 0)));
 		}
 		protected void ZM0J50( short GX_JID )
 		{
@@ -80,7 +80,7 @@ namespace GeneXus.Programs
 			{
 				RcdFound50 = 1;
 				A356MailMensajeBodyAttachmentFileP = T000J17_A356MailMensajeBodyAttachmentFileP[0];
-				this.context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A356MailMensajeBodyAttachmentFileP", StringUtil.BoolToStr( A356MailMensajeBodyAttachmentFileP));
+				context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A356MailMensajeBodyAttachmentFileP", StringUtil.BoolToStr( A356MailMensajeBodyAttachmentFileP));
 				A294MailMensajeBodyAttachmentFileT = T000J17_A294MailMensajeBodyAttachmentFileT[0];
 				edtMailMensajeBodyAttachmentFile_Filetype = A294MailMensajeBodyAttachmentFileT;
 				A293MailMensajeBodyAttachmentFileN = T000J17_A293MailMensajeBodyAttachmentFileN[0];
@@ -99,7 +99,7 @@ namespace GeneXus.Programs
 		protected void CheckExtendedTable0J50( )
 		{
 			Gx_BScreen = 1;
-			this.context.httpAjaxContext.ajax_rsp_assign_attri("", false, "Gx_BScreen", StringUtil.Str( (decimal)(Gx_BScreen), 1, 0));
+			context.httpAjaxContext.ajax_rsp_assign_attri("", false, "Gx_BScreen", StringUtil.Str( (decimal)(Gx_BScreen), 1, 0));
 			standaloneModal0J50( ) ;
 		}
 
@@ -137,7 +137,7 @@ namespace GeneXus.Programs
 				InitializeNonKey0J50( ) ;
 				A291MailMensajeBodyAttachmentId = T000J3_A291MailMensajeBodyAttachmentId[0];
 				A356MailMensajeBodyAttachmentFileP = T000J3_A356MailMensajeBodyAttachmentFileP[0];
-				this.context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A356MailMensajeBodyAttachmentFileP", StringUtil.BoolToStr( A356MailMensajeBodyAttachmentFileP));
+				context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A356MailMensajeBodyAttachmentFileP", StringUtil.BoolToStr( A356MailMensajeBodyAttachmentFileP));
 				A294MailMensajeBodyAttachmentFileT = T000J3_A294MailMensajeBodyAttachmentFileT[0];
 				edtMailMensajeBodyAttachmentFile_Filetype = A294MailMensajeBodyAttachmentFileT;
 				A293MailMensajeBodyAttachmentFileN = T000J3_A293MailMensajeBodyAttachmentFileN[0];
@@ -148,10 +148,10 @@ namespace GeneXus.Programs
 				Z291MailMensajeBodyAttachmentId = A291MailMensajeBodyAttachmentId;
 				sMode50 = Gx_mode;
 				Gx_mode = "DSP";
-				this.context.httpAjaxContext.ajax_rsp_assign_attri("", false, "Gx_mode", Gx_mode);
+				context.httpAjaxContext.ajax_rsp_assign_attri("", false, "Gx_mode", Gx_mode);
 				Load0J50( ) ;
 				Gx_mode = sMode50;
-				this.context.httpAjaxContext.ajax_rsp_assign_attri("", false, "Gx_mode", Gx_mode);
+				context.httpAjaxContext.ajax_rsp_assign_attri("", false, "Gx_mode", Gx_mode);
 			}
 			else
 			{
@@ -159,10 +159,10 @@ namespace GeneXus.Programs
 				InitializeNonKey0J50( ) ;
 				sMode50 = Gx_mode;
 				Gx_mode = "DSP";
-				this.context.httpAjaxContext.ajax_rsp_assign_attri("", false, "Gx_mode", Gx_mode);
+				context.httpAjaxContext.ajax_rsp_assign_attri("", false, "Gx_mode", Gx_mode);
 				standaloneModal0J50( ) ;
 				Gx_mode = sMode50;
-				this.context.httpAjaxContext.ajax_rsp_assign_attri("", false, "Gx_mode", Gx_mode);
+				context.httpAjaxContext.ajax_rsp_assign_attri("", false, "Gx_mode", Gx_mode);
 			}
 			if ( ( StringUtil.StrCmp(Gx_mode, "DSP") == 0 ) || ( StringUtil.StrCmp(Gx_mode, "DLT") == 0 ) )
 			{
@@ -301,7 +301,7 @@ namespace GeneXus.Programs
 		protected void Delete0J50( )
 		{
 			Gx_mode = "DLT";
-			this.context.httpAjaxContext.ajax_rsp_assign_attri("", false, "Gx_mode", Gx_mode);
+			context.httpAjaxContext.ajax_rsp_assign_attri("", false, "Gx_mode", Gx_mode);
 			BeforeValidate0J50( ) ;
 			if ( AnyError == 0 )
 			{
@@ -333,10 +333,10 @@ namespace GeneXus.Programs
 			}
 			sMode50 = Gx_mode;
 			Gx_mode = "DLT";
-			this.context.httpAjaxContext.ajax_rsp_assign_attri("", false, "Gx_mode", Gx_mode);
+			context.httpAjaxContext.ajax_rsp_assign_attri("", false, "Gx_mode", Gx_mode);
 			EndLevel0J50( ) ;
 			Gx_mode = sMode50;
-			this.context.httpAjaxContext.ajax_rsp_assign_attri("", false, "Gx_mode", Gx_mode);
+			context.httpAjaxContext.ajax_rsp_assign_attri("", false, "Gx_mode", Gx_mode);
 		}
 
 		protected void OnDeleteControls0J50( )

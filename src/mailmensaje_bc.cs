@@ -15,7 +15,7 @@ namespace GeneXus.Programs
          context = new GxContext( ) ;
          DataStoreUtil.LoadDataStores( context);
          dsDefault = context.GetDataStore("Default");
-         this.IsMain = true ;
+         IsMain = true;
          context.SetDefaultTheme("Classic");
       }
 

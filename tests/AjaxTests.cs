@@ -7,7 +7,7 @@ using Xunit;
 
 namespace MailMensaje.Tests
 {
-   /* Job W6: the page's background services, called as its client calls them (session key in GX-Ajax-Key). */
+   /* The page's background services, called as its client calls them (session key in GX-Ajax-Key). */
    public class AjaxTests
    {
       readonly long empresa = Db.NewEmpresa();

@@ -5,7 +5,7 @@ using Xunit;
 
 namespace MailMensaje.Tests
 {
-   /* Jobs B1–B3: a caller's code through mailmensaje_bc and SdtMailMensaje, on PostgreSQL. */
+   /* A caller's code through mailmensaje_bc and SdtMailMensaje, on PostgreSQL. */
    public class BusinessComponentTests
    {
       [Fact]

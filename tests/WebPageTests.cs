@@ -6,7 +6,7 @@ using Xunit;
 
 namespace MailMensaje.Tests
 {
-   /* Jobs W1–W5 and W7: the page mailmensaje.aspx over HTTP on the running site. */
+   /* The page mailmensaje.aspx over HTTP on the running site. */
    public class WebPageTests
    {
       static Dictionary<string, string> Fields( params string[] nameValues )
