@@ -30,7 +30,7 @@ namespace GeneXus.Programs {
                RcdFound49 = 1;
             }
          }
-         pr_default.close(3);
+         pr_default.close(8);
       }
 
       protected void move_previous( )
@@ -53,7 +53,7 @@ namespace GeneXus.Programs {
                RcdFound49 = 1;
             }
          }
-         pr_default.close(2);
+         pr_default.close(9);
       }
 
       protected void btn_enter( )
